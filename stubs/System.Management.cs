@@ -35,7 +35,7 @@ namespace System.Management
                     configuration["Description"] = networkInterface.Description;
                     configuration["MACAddress"] = string.Join(":", networkInterface.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2")));
                     configuration["IPEnabled"] = networkInterface.Supports(NetworkInterfaceComponent.IPv4);
-                    configuration["DHCPEnabled"] = properties.GetIPv4Properties() != null && properties.GetIPv4Properties().IsDhcpEnabled;
+                    configuration["DHCPEnabled"] = properties.GetIPv4Properties()?.IsDhcpEnabled == true;
                     configuration["IPAddress"] = properties.UnicastAddresses.Select(u => u.Address.ToString()).ToArray();
                     configuration["IPSubnet"] = properties.UnicastAddresses.Select(u => u.IPv4Mask.ToString()).ToArray();
                     configuration["DefaultIPGateway"] = properties.GatewayAddresses.Select(g => g.Address.ToString()).ToArray();
