@@ -88,11 +88,12 @@ namespace System.Management
                     {
                         return 70u;
                     }
-                    if (Set("IPSubnet", (string[])args[1], 66) != 0)
+                    if (!((string[])args[1]).All(IsIPv4))
                     {
                         return 66u;
                     }
                     properties["IPAddress"] = args[0];
+                    properties["IPSubnet"] = args[1];
                     properties["DHCPEnabled"] = false;
                     return 0u;
                 case "SetGateways":
