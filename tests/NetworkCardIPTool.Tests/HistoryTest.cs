@@ -55,6 +55,11 @@ namespace NetworkCardIPTool.Tests
             Click("Btn_Del");
             Assert.Equal(new[] { "家里" }, History.Items.Cast<NetworkAdapterSimpleInfo>().Select(e => e.Note));
             Assert.DoesNotContain("公司", File.ReadAllText(HistoryPath));
+            //删除后再保存的记录也能单独删掉
+            Save(0, "网吧");
+            Select("listBox_history", 1);
+            Click("Btn_Del");
+            Assert.Equal(new[] { "家里" }, History.Items.Cast<NetworkAdapterSimpleInfo>().Select(e => e.Note));
         }
 
         [Fact]
