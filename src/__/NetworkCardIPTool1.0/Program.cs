@@ -28,6 +28,7 @@ namespace NetworkCardIPTool
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             string ErrorMessage = "Application_ThreadException:" + e.Exception.Message.ToString() + e.Exception.StackTrace.ToString();
+            MessageBox.Show(ErrorMessage);
         }
     }
 }
