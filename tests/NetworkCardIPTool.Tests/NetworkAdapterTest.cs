@@ -82,6 +82,8 @@ namespace NetworkCardIPTool.Tests
             Set("198.51.100.300", "255.255.255.0", Text("Input_Waryes"), Text("InputDNS"), Text("InputDNS2"));
             Assert.StartsWith("IP结果:70\r\n", Text("label_OKorNG"));
             Assert.Equal(ip, Text("input_IP"));
+            //后面的网关设置成功也不掩盖 IP 的失败
+            Assert.Equal("70", SelectLast().SetIPAddress(new[] { "198.51.100.300" }, new[] { "255.255.255.0" }, new[] { "198.51.100.1" }, null));
         }
     }
 }

@@ -78,7 +78,7 @@ namespace LantaTo.NetWork
         }
 
         /// <summary>
-        /// 设置给出的 IP 和掩码、网关、DNS，返回 WMI 的结果码，什么都没设置时返回 ""
+        /// 设置给出的 IP 和掩码、网关、DNS，返回 WMI 的结果码(有一步不是 0 时返回第一个不是 0 的)，什么都没设置时返回 ""
         /// </summary>
         public string SetIPAddress(string[] ip, string[] mask, string[] gateway, string[] dns)
         {
@@ -89,13 +89,21 @@ namespace LantaTo.NetWork
             }
             if (gateway != null)
             {
-                result = configuration.InvokeMethod("SetGateways", new object[] { gateway });
+                result = Keep(result, configuration.InvokeMethod("SetGateways", new object[] { gateway }));
             }
             if (dns != null)
             {
-                result = configuration.InvokeMethod("SetDNSServerSearchOrder", new object[] { dns });
+                result = Keep(result, configuration.InvokeMethod("SetDNSServerSearchOrder", new object[] { dns }));
             }
             return result.ToString();
+        }
+
+        /// <summary>
+        /// 前一步的结果码不是 0 时留着它，否则换成这一步的
+        /// </summary>
+        static object Keep(object result, object next)
+        {
+            return result is uint && (uint)result != 0 ? result : next;
         }
 
         /// <summary>
