@@ -41,7 +41,7 @@ namespace NetworkCardIPTool
             this.label3 = new System.Windows.Forms.Label();
             this.InputMark = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.Input_Waryes = new System.Windows.Forms.TextBox();
+            this.Input_Gateways = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label_OKorNG = new System.Windows.Forms.Label();
             this.textBox2 = new System.Windows.Forms.TextBox();
@@ -166,12 +166,12 @@ namespace NetworkCardIPTool
             this.label4.Text = "子网掩码:";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // Input_Waryes
+            // Input_Gateways
             // 
-            this.Input_Waryes.Location = new System.Drawing.Point(489, 309);
-            this.Input_Waryes.Name = "Input_Waryes";
-            this.Input_Waryes.Size = new System.Drawing.Size(128, 20);
-            this.Input_Waryes.TabIndex = 16;
+            this.Input_Gateways.Location = new System.Drawing.Point(489, 309);
+            this.Input_Gateways.Name = "Input_Gateways";
+            this.Input_Gateways.Size = new System.Drawing.Size(128, 20);
+            this.Input_Gateways.TabIndex = 16;
             // 
             // label5
             // 
@@ -294,7 +294,7 @@ namespace NetworkCardIPTool
             this.Controls.Add(this.Btn_Save2history);
             this.Controls.Add(this.listBox_history);
             this.Controls.Add(this.label_OKorNG);
-            this.Controls.Add(this.Input_Waryes);
+            this.Controls.Add(this.Input_Gateways);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.InputMark);
             this.Controls.Add(this.label4);
@@ -333,7 +333,7 @@ namespace NetworkCardIPTool
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox InputMark;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox Input_Waryes;
+        private System.Windows.Forms.TextBox Input_Gateways;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label_OKorNG;
         private System.Windows.Forms.TextBox textBox2;

@@ -32,7 +32,7 @@ namespace NetworkCardIPTool
             InputDNS.Text = networkAdapter.GetDnsAddresses();
             InputDNS2.Text = networkAdapter.GetDnsAddresses2();
             InputMark.Text = networkAdapter.GetMask();
-            Input_Waryes.Text = networkAdapter.GetWaryes();
+            Input_Gateways.Text = networkAdapter.GetGateways();
 
         }
 
@@ -50,7 +50,7 @@ namespace NetworkCardIPTool
             var mark = string.IsNullOrWhiteSpace(InputMark.Text.Trim()) ? new string[] { "255.255.255.0" } : new string[] { InputMark.Text.Trim() };
             var dns = InputDNS.Text.Trim();
             var dns2 = InputDNS2.Text.Trim();
-            var waryes = string.IsNullOrWhiteSpace(Input_Waryes.Text.Trim()) ? null : new string[] { Input_Waryes.Text.Trim() };
+            var gateways = string.IsNullOrWhiteSpace(Input_Gateways.Text.Trim()) ? null : new string[] { Input_Gateways.Text.Trim() };
             string[] dnss = null;
             if (!string.IsNullOrWhiteSpace(dns))
             {
@@ -60,7 +60,7 @@ namespace NetworkCardIPTool
                     dnss = new string[] { dns, dns2 };
                 }
             }
-            label_OKorNG.Text += "IP结果:" + networkAdapter.SetIPAddress(ip, mark, null, null) + "\r\n网关结果:" + networkAdapter.SetIPAddress(null, null, waryes, null) + "\r\nDNS结果:" + networkAdapter.SetIPAddress(null, null, null, dnss) + "\r\n";
+            label_OKorNG.Text += "IP结果:" + networkAdapter.SetIPAddress(ip, mark, null, null) + "\r\n网关结果:" + networkAdapter.SetIPAddress(null, null, gateways, null) + "\r\nDNS结果:" + networkAdapter.SetIPAddress(null, null, null, dnss) + "\r\n";
             Btn_Refresh.PerformClick();
             //重新选中当前操作的网络
             foreach (var adapter in listBox1.Items.Cast<NetworkAdapter>().ToArray())
@@ -141,7 +141,7 @@ namespace NetworkCardIPTool
                 node = "Node" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + ++number;
             } while (CreateOrLoad(HistoryPath).RootNode[node] != null);
             //备注 网卡 IP 掩码 默认网关 首选DNS 备用DNS
-            Save2History(node, new Tuple<string, object>("备注", Input_note.Text.Trim()), new Tuple<string, object>("ID", networkAdapter.NetworkInterfaceID), new Tuple<string, object>("网卡", networkAdapter.Description), new Tuple<string, object>("IP", networkAdapter.GetIPAddresses()), new Tuple<string, object>("Mask", networkAdapter.GetMask()), new Tuple<string, object>("Waryes", networkAdapter.GetWaryes()), new Tuple<string, object>("DNS", networkAdapter.GetDnsAddresses()), new Tuple<string, object>("DNS2", networkAdapter.GetDnsAddresses2()));
+            Save2History(node, new Tuple<string, object>("备注", Input_note.Text.Trim()), new Tuple<string, object>("ID", networkAdapter.NetworkInterfaceID), new Tuple<string, object>("网卡", networkAdapter.Description), new Tuple<string, object>("IP", networkAdapter.GetIPAddresses()), new Tuple<string, object>("Mask", networkAdapter.GetMask()), new Tuple<string, object>("Waryes", networkAdapter.GetGateways()), new Tuple<string, object>("DNS", networkAdapter.GetDnsAddresses()), new Tuple<string, object>("DNS2", networkAdapter.GetDnsAddresses2()));
             LoadHistoryList();
 
         }
@@ -199,7 +199,7 @@ namespace NetworkCardIPTool
                     Note = childNode.Attributes.GetNamedItem("备注").Value,
                     Description = childNode.Attributes.GetNamedItem("网卡").Value,
                     Mask = childNode.Attributes.GetNamedItem("Mask").Value,
-                    Waryes = childNode.Attributes.GetNamedItem("Waryes").Value,
+                    Gateways = childNode.Attributes.GetNamedItem("Waryes").Value,
                     DNS2 = childNode.Attributes.GetNamedItem("DNS2").Value,
                     DNS = childNode.Attributes.GetNamedItem("DNS").Value,
                     NetworkInterfaceID = childNode.Attributes.GetNamedItem("ID").Value,
@@ -267,7 +267,7 @@ namespace NetworkCardIPTool
             input_IP.Text = networkAdapter.IPAddresses;
             InputDNS.Text = networkAdapter.DNS;
             InputDNS2.Text = networkAdapter.DNS2;
-            Input_Waryes.Text = networkAdapter.Waryes;
+            Input_Gateways.Text = networkAdapter.Gateways;
         }
 
         private void Btn_OpenNetworkAndSharingCenter_Click(object sender, EventArgs e)

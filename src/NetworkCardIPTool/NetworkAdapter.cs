@@ -62,7 +62,7 @@ namespace LantaTo.NetWork
         /// <summary>
         /// 默认网关
         /// </summary>
-        public string GetWaryes()
+        public string GetGateways()
         {
             return Value("DefaultIPGateway", FirstIPv4("DefaultIPGateway"));
         }

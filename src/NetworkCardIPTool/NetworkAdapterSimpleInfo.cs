@@ -10,7 +10,7 @@ namespace LantaTo.NetWork
         public string Note { get; set; }
         public string Description { get; set; }
         public string Mask { get; set; }
-        public string Waryes { get; set; }
+        public string Gateways { get; set; }
         public string DNS { get; set; }
         public string DNS2 { get; set; }
         public string NetworkInterfaceID { get; set; }

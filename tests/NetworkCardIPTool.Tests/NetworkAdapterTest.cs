@@ -24,7 +24,7 @@ namespace NetworkCardIPTool.Tests
         {
             Get<TextBox>("input_IP").Text = ip;
             Get<TextBox>("InputMark").Text = mask;
-            Get<TextBox>("Input_Waryes").Text = gateway;
+            Get<TextBox>("Input_Gateways").Text = gateway;
             Get<TextBox>("InputDNS").Text = dns;
             Get<TextBox>("InputDNS2").Text = dns2;
             Click("Btn_SetInfo");
@@ -49,7 +49,7 @@ namespace NetworkCardIPTool.Tests
             var dns = properties.DnsAddresses.Where(d => d.AddressFamily == AddressFamily.InterNetwork).Select(d => d.ToString()).Concat(new[] { "", "" }).ToArray();
             Assert.Equal(ipv4.Address.ToString(), Text("input_IP"));
             Assert.Equal(ipv4.IPv4Mask.ToString(), Text("InputMark"));
-            Assert.Equal(properties.GatewayAddresses.Select(g => g.Address.ToString()).FirstOrDefault() ?? "", Text("Input_Waryes"));
+            Assert.Equal(properties.GatewayAddresses.Select(g => g.Address.ToString()).FirstOrDefault() ?? "", Text("Input_Gateways"));
             Assert.Equal(dns[0], Text("InputDNS"));
             Assert.Equal(dns[1], Text("InputDNS2"));
             Assert.StartsWith("网卡:" + adapter.Description + "\r\nMAC:", Text("textBox1"));
@@ -64,7 +64,7 @@ namespace NetworkCardIPTool.Tests
             Assert.Equal("IP结果:0\r\n网关结果:0\r\nDNS结果:0\r\n", Text("label_OKorNG"));
             Assert.Equal(adapter.NetworkInterfaceID, ((NetworkAdapter)Adapters.SelectedItem).NetworkInterfaceID);
             Assert.Equal(new[] { "198.51.100.7", "255.255.255.0", "198.51.100.1", "198.51.100.53", "198.51.100.54" },
-                new[] { "input_IP", "InputMark", "Input_Waryes", "InputDNS", "InputDNS2" }.Select(Text));
+                new[] { "input_IP", "InputMark", "Input_Gateways", "InputDNS", "InputDNS2" }.Select(Text));
         }
 
         [Fact]
@@ -79,7 +79,7 @@ namespace NetworkCardIPTool.Tests
         public void MistypedIPAnswers70AndKeepsTheAddress()
         {
             var ip = SelectLast().GetIPAddresses();
-            Set("198.51.100.300", "255.255.255.0", Text("Input_Waryes"), Text("InputDNS"), Text("InputDNS2"));
+            Set("198.51.100.300", "255.255.255.0", Text("Input_Gateways"), Text("InputDNS"), Text("InputDNS2"));
             Assert.StartsWith("IP结果:70\r\n", Text("label_OKorNG"));
             Assert.Equal(ip, Text("input_IP"));
             //后面的网关设置成功也不掩盖 IP 的失败
