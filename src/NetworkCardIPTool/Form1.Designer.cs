@@ -39,7 +39,7 @@ namespace NetworkCardIPTool
             this.Btn_EnableDHCP = new System.Windows.Forms.Button();
             this.InputDNS2 = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.InputMark = new System.Windows.Forms.TextBox();
+            this.InputMask = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.Input_Gateways = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
@@ -150,12 +150,12 @@ namespace NetworkCardIPTool
             this.label3.Text = "备DNS:";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // InputMark
+            // InputMask
             // 
-            this.InputMark.Location = new System.Drawing.Point(489, 239);
-            this.InputMark.Name = "InputMark";
-            this.InputMark.Size = new System.Drawing.Size(128, 20);
-            this.InputMark.TabIndex = 14;
+            this.InputMask.Location = new System.Drawing.Point(489, 239);
+            this.InputMask.Name = "InputMask";
+            this.InputMask.Size = new System.Drawing.Size(128, 20);
+            this.InputMask.TabIndex = 14;
             // 
             // label4
             // 
@@ -296,7 +296,7 @@ namespace NetworkCardIPTool
             this.Controls.Add(this.label_OKorNG);
             this.Controls.Add(this.Input_Gateways);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.InputMark);
+            this.Controls.Add(this.InputMask);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.InputDNS2);
             this.Controls.Add(this.label3);
@@ -331,7 +331,7 @@ namespace NetworkCardIPTool
         private System.Windows.Forms.Button Btn_EnableDHCP;
         private System.Windows.Forms.TextBox InputDNS2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox InputMark;
+        private System.Windows.Forms.TextBox InputMask;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox Input_Gateways;
         private System.Windows.Forms.Label label5;

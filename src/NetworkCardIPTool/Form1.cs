@@ -31,7 +31,7 @@ namespace NetworkCardIPTool
             input_IP.Text = networkAdapter.GetIPAddresses();
             InputDNS.Text = networkAdapter.GetDnsAddresses();
             InputDNS2.Text = networkAdapter.GetDnsAddresses2();
-            InputMark.Text = networkAdapter.GetMask();
+            InputMask.Text = networkAdapter.GetMask();
             Input_Gateways.Text = networkAdapter.GetGateways();
 
         }
@@ -47,7 +47,7 @@ namespace NetworkCardIPTool
             }
 
             var ip = string.IsNullOrWhiteSpace(input_IP.Text.Trim()) ? null : new string[] { input_IP.Text.Trim() };
-            var mark = string.IsNullOrWhiteSpace(InputMark.Text.Trim()) ? new string[] { "255.255.255.0" } : new string[] { InputMark.Text.Trim() };
+            var mask = string.IsNullOrWhiteSpace(InputMask.Text.Trim()) ? new string[] { "255.255.255.0" } : new string[] { InputMask.Text.Trim() };
             var dns = InputDNS.Text.Trim();
             var dns2 = InputDNS2.Text.Trim();
             var gateways = string.IsNullOrWhiteSpace(Input_Gateways.Text.Trim()) ? null : new string[] { Input_Gateways.Text.Trim() };
@@ -60,7 +60,7 @@ namespace NetworkCardIPTool
                     dnss = new string[] { dns, dns2 };
                 }
             }
-            label_OKorNG.Text += "IP结果:" + networkAdapter.SetIPAddress(ip, mark, null, null) + "\r\n网关结果:" + networkAdapter.SetIPAddress(null, null, gateways, null) + "\r\nDNS结果:" + networkAdapter.SetIPAddress(null, null, null, dnss) + "\r\n";
+            label_OKorNG.Text += "IP结果:" + networkAdapter.SetIPAddress(ip, mask, null, null) + "\r\n网关结果:" + networkAdapter.SetIPAddress(null, null, gateways, null) + "\r\nDNS结果:" + networkAdapter.SetIPAddress(null, null, null, dnss) + "\r\n";
             Btn_Refresh.PerformClick();
             //重新选中当前操作的网络
             foreach (var adapter in listBox1.Items.Cast<NetworkAdapter>().ToArray())
@@ -263,7 +263,7 @@ namespace NetworkCardIPTool
             {
                 return;
             }
-            InputMark.Text = networkAdapter.Mask;
+            InputMask.Text = networkAdapter.Mask;
             input_IP.Text = networkAdapter.IPAddresses;
             InputDNS.Text = networkAdapter.DNS;
             InputDNS2.Text = networkAdapter.DNS2;

@@ -36,7 +36,7 @@ namespace NetworkCardIPTool.Tests
         public void PickingAnEntryFillsTheFields()
         {
             Save(0, "公司");
-            var fields = new[] { "input_IP", "InputMark", "InputDNS", "InputDNS2", "Input_Gateways" };
+            var fields = new[] { "input_IP", "InputMask", "InputDNS", "InputDNS2", "Input_Gateways" };
             var saved = fields.Select(Text).ToArray();
             foreach (var field in fields)
             {

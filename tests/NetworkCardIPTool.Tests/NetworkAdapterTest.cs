@@ -23,7 +23,7 @@ namespace NetworkCardIPTool.Tests
         void Set(string ip, string mask, string gateway, string dns, string dns2)
         {
             Get<TextBox>("input_IP").Text = ip;
-            Get<TextBox>("InputMark").Text = mask;
+            Get<TextBox>("InputMask").Text = mask;
             Get<TextBox>("Input_Gateways").Text = gateway;
             Get<TextBox>("InputDNS").Text = dns;
             Get<TextBox>("InputDNS2").Text = dns2;
@@ -48,7 +48,7 @@ namespace NetworkCardIPTool.Tests
             var ipv4 = properties.UnicastAddresses.First(u => u.Address.AddressFamily == AddressFamily.InterNetwork);
             var dns = properties.DnsAddresses.Where(d => d.AddressFamily == AddressFamily.InterNetwork).Select(d => d.ToString()).Concat(new[] { "", "" }).ToArray();
             Assert.Equal(ipv4.Address.ToString(), Text("input_IP"));
-            Assert.Equal(ipv4.IPv4Mask.ToString(), Text("InputMark"));
+            Assert.Equal(ipv4.IPv4Mask.ToString(), Text("InputMask"));
             Assert.Equal(properties.GatewayAddresses.Select(g => g.Address.ToString()).FirstOrDefault() ?? "", Text("Input_Gateways"));
             Assert.Equal(dns[0], Text("InputDNS"));
             Assert.Equal(dns[1], Text("InputDNS2"));
@@ -64,7 +64,7 @@ namespace NetworkCardIPTool.Tests
             Assert.Equal("IP结果:0\r\n网关结果:0\r\nDNS结果:0\r\n", Text("label_OKorNG"));
             Assert.Equal(adapter.NetworkInterfaceID, ((NetworkAdapter)Adapters.SelectedItem).NetworkInterfaceID);
             Assert.Equal(new[] { "198.51.100.7", "255.255.255.0", "198.51.100.1", "198.51.100.53", "198.51.100.54" },
-                new[] { "input_IP", "InputMark", "Input_Gateways", "InputDNS", "InputDNS2" }.Select(Text));
+                new[] { "input_IP", "InputMask", "Input_Gateways", "InputDNS", "InputDNS2" }.Select(Text));
         }
 
         [Fact]
