@@ -179,9 +179,6 @@ namespace NetworkCardIPTool
         int GetHistoryCount()
         {
             var xmlOperator = CreateOrLoad(HistoryPath);
-            var qqq = xmlOperator.RootNode.Attributes.Count;
-            var www = xmlOperator.XmlDoc["Root"].Attributes.Count;
-            var eee = xmlOperator.XmlDoc["Root"].ChildNodes.Count;
             return xmlOperator.RootNode.ChildNodes.Count;
         }
 

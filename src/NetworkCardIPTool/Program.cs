@@ -27,7 +27,7 @@ namespace NetworkCardIPTool
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            string ErrorMessage = "Application_ThreadException:" + e.Exception.Message.ToString() + e.Exception.StackTrace.ToString();
+            string ErrorMessage = "Application_ThreadException:" + e.Exception.Message + e.Exception.StackTrace;
             MessageBox.Show(ErrorMessage);
         }
     }
