@@ -135,11 +135,12 @@ namespace NetworkCardIPTool
             }
             string node;
             var number = GetHistoryCount();
+            var rootNode = CreateOrLoad(HistoryPath).RootNode;
             //删除过记录后序号可能已被占用，往后找一个没有用过的节点名
             do
             {
                 node = "Node" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + ++number;
-            } while (CreateOrLoad(HistoryPath).RootNode[node] != null);
+            } while (rootNode[node] != null);
             //备注 网卡 IP 掩码 默认网关 首选DNS 备用DNS
             Save2History(node, new Tuple<string, object>("备注", Input_note.Text.Trim()), new Tuple<string, object>("ID", networkAdapter.NetworkInterfaceID), new Tuple<string, object>("网卡", networkAdapter.Description), new Tuple<string, object>("IP", networkAdapter.GetIPAddresses()), new Tuple<string, object>("Mask", networkAdapter.GetMask()), new Tuple<string, object>("Waryes", networkAdapter.GetGateways()), new Tuple<string, object>("DNS", networkAdapter.GetDnsAddresses()), new Tuple<string, object>("DNS2", networkAdapter.GetDnsAddresses2()));
             LoadHistoryList();
